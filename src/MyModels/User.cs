@@ -1,0 +1,7 @@
+namespace MyModels
+{
+    public class User
+    {
+        public string LastName { get; set; }
+    }
+}

@@ -1,0 +1,3 @@
+#!/bin/bash
+# Builds the program.
+dotnet build src
