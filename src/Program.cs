@@ -23,9 +23,9 @@ namespace ConsoleApp1
             {
                 var FunksioniLexo = Rezultati.Content.ReadAsAsync<User[]>();//Lexon të dhënat direkt në formatin ose lloj të dhënat
                 FunksioniLexo.Wait(); //Priti derisa FunksioniLexo të përfundojë
-                // A JSON null body yields a null array, which the loop would dereference.
+                // A JSON null body yields a null array, read as no users.
                 User[] users = FunksioniLexo.Result;//Merre të dhënat në një array për tu afishuar më vonë
-                foreach (var user in users)
+                foreach (var user in users ?? new User[0])
                 {
                     Console.WriteLine(user.LastName);
                 }

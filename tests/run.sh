@@ -15,5 +15,6 @@ check()
 }
 check GetAllUsers '[{"LastName":"Hoxha"},{"LastName":"Krasniqi"}]' $'Hoxha\nKrasniqi'
 check non-success '' ''
+check 'null body' null ''
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
